@@ -404,7 +404,7 @@ namespace TuFusion
 
         private void btnApplyPresets_Click(object sender, EventArgs e)
         {
-            parsePreset(txtPresetsDirectory.Text + "\\" + (string)cbxPresets.SelectedItem + ".preFuse");
+            parsePreset(Path.Combine(txtPresetsDirectory.Text, (string)cbxPresets.SelectedItem + ".preFuse"));
             cbxPresets.SelectedIndex = 0;
         }
 

@@ -58,8 +58,8 @@ namespace TuFusion
         private void initialize()
         {
             txtViewerLocation_TextChanged(txtViewerLocation, new EventArgs());
-            if (Settings.Default.TufuseLocation == "") Settings.Default.TufuseLocation = Application.StartupPath + "\\tufuse.exe";
-            if (Settings.Default.DCRawLocation == "") Settings.Default.DCRawLocation = Application.StartupPath + "\\dcraw.exe";
+            if (Settings.Default.TufuseLocation == "") Settings.Default.TufuseLocation = Path.Combine(Application.StartupPath, "tufuse.exe");
+            if (Settings.Default.DCRawLocation == "") Settings.Default.DCRawLocation = Path.Combine(Application.StartupPath, "dcraw.exe");
             lblTuFusion.Text += Application.ProductVersion;
             tempFolder = System.IO.Path.GetTempPath();
 
@@ -77,7 +77,7 @@ namespace TuFusion
             txtDCRawLocation.Text = Settings.Default.DCRawLocation;
             txtViewerLocation.Text = Settings.Default.ImageViewerLocation;
 
-            if (Settings.Default.PresetsDirectory == "") Settings.Default.PresetsDirectory = Application.StartupPath + "\\presets\\";
+            if (Settings.Default.PresetsDirectory == "") Settings.Default.PresetsDirectory = Path.Combine(Application.StartupPath, "presets") + Path.DirectorySeparatorChar;
 
             cbxPreviewSizeFactor.SelectedIndex = Settings.Default.PreviewSizeFactorIndex;
             chkAutomaticOutputGenerate.Checked = Settings.Default.AutoNameGenerate;
@@ -96,7 +96,7 @@ namespace TuFusion
             cbxPresets.Items.Clear();
             cbxPresets.Items.Add("");
             
-            if (txtPresetsDirectory.Text == "") txtPresetsDirectory.Text = Application.StartupPath + "\\Presets"; // if empty, set default
+            if (txtPresetsDirectory.Text == "") txtPresetsDirectory.Text = Path.Combine(Application.StartupPath, "Presets"); // if empty, set default
 
             DirectoryInfo folder = new DirectoryInfo(txtPresetsDirectory.Text);
 
@@ -254,7 +254,7 @@ namespace TuFusion
         {
             Job job = new Job("Job " + (jobs.Count + 1), "");
             job.BA_LevelsPreview = -(cbxPreviewSizeFactor.SelectedIndex + 1);
-            job.DCRAW_Location = txtTuFuseLocation.Text;
+            job.DCRAW_Location = txtDCRawLocation.Text;
             jobs.Add(job);                                   // Add a new job to the list of jobs
             lbxJobs.Items.Add(job);                          // Add the new job to the job list
             lbxJobs.SelectedIndex = lbxJobs.Items.Count - 1; // Select the last job in the list
@@ -320,7 +320,7 @@ namespace TuFusion
 
             if (txtOutput.Text == "" && chkAutomaticOutputGenerate.Checked)
             {
-                txtOutput.Text = jobs[workingIndex].Directory + "\\" + jobs[workingIndex].JobName + ".tif";
+                txtOutput.Text = Path.Combine(jobs[workingIndex].Directory, jobs[workingIndex].JobName + ".tif");
             }
 
             lbxJobs.Refresh();
@@ -389,7 +389,7 @@ namespace TuFusion
         private void resampleRaw(string inputFile, string outputFile, int scaleFactor)
         {
             FileInfo fi = new FileInfo(inputFile);
-            string tempFile = fi.DirectoryName + "\\" + fi.Name.Remove(fi.Name.Length - fi.Extension.Length) + ".tiff";
+            string tempFile = Path.Combine(fi.DirectoryName, fi.Name.Remove(fi.Name.Length - fi.Extension.Length) + ".tiff");
 
             // 1) convert raw to 16-bit with half filter down
             processDCRaw.StartInfo.FileName = txtDCRawLocation.Text;

@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -26,6 +27,7 @@ namespace TuFusion.Tests
             Directory.CreateDirectory(Root);
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Root, "config"));
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(Root, "data"));
+            AppDomain.CurrentDomain.ProcessExit += delegate { Directory.Delete(Root, true); };
         }
 
         public static ApplicationSettingsBase Settings
@@ -93,6 +95,65 @@ namespace TuFusion.Tests
                 bitmap.Save(path, ImageFormat.Jpeg);
             }
             return path;
+        }
+
+        /// <summary>A small linear DNG (LinearRaw, 3 x 16 bits, uncompressed) that dcraw reads</summary>
+        public static string Dng(string folder, string name)
+        {
+            const int width = 64, height = 48;
+            string path = Path.Combine(folder, name);
+            using (BinaryWriter writer = new BinaryWriter(File.Create(path)))
+            {
+                // tag, type, count, value (4 bytes inline) or data (written after the IFD)
+                object[][] entries =
+                {
+                    new object[] { 254, 4, 1, Longs(0) }, new object[] { 256, 4, 1, Longs(width) },
+                    new object[] { 257, 4, 1, Longs(height) }, new object[] { 258, 3, 3, Shorts(16, 16, 16) },
+                    new object[] { 259, 3, 1, Shorts(1) }, new object[] { 262, 3, 1, Shorts(34892) },
+                    new object[] { 273, 4, 1, null }, new object[] { 277, 3, 1, Shorts(3) },
+                    new object[] { 278, 4, 1, Longs(height) }, new object[] { 279, 4, 1, Longs(width * height * 6) },
+                    new object[] { 50706, 1, 4, new byte[] { 1, 1, 0, 0 } },
+                    new object[] { 50708, 2, 12, System.Text.Encoding.ASCII.GetBytes("Test Camera\0") },
+                    new object[] { 50717, 4, 1, Longs(65535) },
+                    new object[] { 50721, 10, 9, Longs(1, 1, 0, 1, 0, 1, 0, 1, 1, 1, 0, 1, 0, 1, 0, 1, 1, 1) },
+                    new object[] { 50728, 5, 3, Longs(1, 1, 1, 1, 1, 1) }, new object[] { 50778, 3, 1, Shorts(21) }
+                };
+                int dataOffset = 8 + 2 + 12 * entries.Length + 4;
+                int pixelOffset = dataOffset;
+                foreach (object[] entry in entries)
+                    if (entry[3] != null && ((byte[])entry[3]).Length > 4) pixelOffset += ((byte[])entry[3]).Length;
+                writer.Write(new byte[] { 0x49, 0x49, 42, 0 });
+                writer.Write(8);
+                writer.Write((short)entries.Length);
+                foreach (object[] entry in entries)
+                {
+                    byte[] data = (byte[])entry[3] ?? Longs(pixelOffset);
+                    writer.Write((ushort)(int)entry[0]);
+                    writer.Write((short)(int)entry[1]);
+                    writer.Write((int)entry[2]);
+                    if (data.Length > 4) { writer.Write(dataOffset); dataOffset += data.Length; }
+                    else writer.Write(data.Concat(new byte[4 - data.Length]).ToArray());
+                }
+                writer.Write(0);
+                foreach (object[] entry in entries)
+                    if (entry[3] != null && ((byte[])entry[3]).Length > 4) writer.Write((byte[])entry[3]);
+                for (int y = 0; y < height; y++)
+                    for (int x = 0; x < width; x++)
+                    {
+                        writer.Write((ushort)(x * 1000)); writer.Write((ushort)(y * 1300)); writer.Write((ushort)20000);
+                    }
+            }
+            return path;
+        }
+
+        private static byte[] Longs(params int[] values)
+        {
+            return values.SelectMany(v => BitConverter.GetBytes(v)).ToArray();
+        }
+
+        private static byte[] Shorts(params int[] values)
+        {
+            return values.SelectMany(v => BitConverter.GetBytes((ushort)v)).ToArray();
         }
 
         /// <summary>Closes the next MessageBox and returns its text</summary>

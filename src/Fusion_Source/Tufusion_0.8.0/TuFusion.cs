@@ -17,6 +17,7 @@ namespace TuFusion
             FileInfo finfo = new FileInfo(filename);
             Job j = new Job(finfo.Name.Remove(finfo.Name.Length-finfo.Extension.Length),"");
             j.Directory = finfo.DirectoryName;
+            j.DCRAW_Location = txtDCRawLocation.Text;
 
             try
             {

@@ -138,7 +138,7 @@ namespace TuFusion
             Image im = null;
             FileInfo info = new FileInfo(filename);
 
-            string name = info.DirectoryName + "\\" + info.Name.Remove(info.Name.Length - info.Extension.Length) + ".tiff";
+            string name = Path.Combine(info.DirectoryName, info.Name.Remove(info.Name.Length - info.Extension.Length) + ".tiff");
 
             processDCRaw.StartInfo.Arguments = "-H 2 -w -h -T -b 1.0 \"" + filename + "\"";
             processDCRaw.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
