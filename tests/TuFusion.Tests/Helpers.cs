@@ -19,15 +19,15 @@ namespace TuFusion.Tests
     {
         private const BindingFlags All = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
 
-        public static readonly string Root = Path.Combine(Path.GetTempPath(), "tufusion-tests-" + Process.GetCurrentProcess().Id);
+        public static readonly string Root = Path.Combine(Path.GetTempPath(), "tufusion-tests");
 
         static Helpers()
         {
-            // Keep the tests' settings away from the user's own
+            // Keep the tests' settings away from the user's own; start from a clean folder
+            if (Directory.Exists(Root)) Directory.Delete(Root, true);
             Directory.CreateDirectory(Root);
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Root, "config"));
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(Root, "data"));
-            AppDomain.CurrentDomain.ProcessExit += delegate { Directory.Delete(Root, true); };
         }
 
         public static ApplicationSettingsBase Settings
