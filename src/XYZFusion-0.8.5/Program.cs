@@ -203,6 +203,13 @@ namespace TuFusion
                 numExposure2.Value = decimal.Parse(presetValue(reader), culture);
                 numContrast2.Value = decimal.Parse(presetValue(reader), culture);
                 numSaturate2.Value = decimal.Parse(presetValue(reader), culture);
+                if (lbxJobs.SelectedIndex > -1)
+                {
+                    Job job = jobs[lbxJobs.SelectedIndex]; // the weights' handlers only act on user input
+                    job.Exposure1 = numExposure1.Value; job.Contrast1 = numContrast1.Value; job.Saturation1 = numSaturate1.Value;
+                    job.Exposure2 = numExposure2.Value; job.Contrast2 = numContrast2.Value; job.Saturation2 = numSaturate2.Value;
+                    GenerateScript();
+                }
                 numGamma.Value = decimal.Parse(presetValue(reader), culture);
                 numExpThreshold.Value = decimal.Parse(presetValue(reader), culture);
 

@@ -168,8 +168,7 @@ namespace TuFusion.Tests
                 {
                     if (form.GetType().Name == "MessageBoxForm")
                     {
-                        text = "";
-                        foreach (Control control in form.Controls) text += control.Text;
+                        text = Get<string>(form, "msgbox_text"); // Mono's MessageBox draws its text itself
                         timer.Stop();
                         form.Close();
                         return;
