@@ -636,7 +636,7 @@ namespace TuFusion
             Image jpeg = Image.FromFile(filename);
             Image jpegSource = Image.FromFile(jobs[lbxJobs.SelectedIndex].InputFilenames[0]);
 
-            for (int i = 0; i < jpegSource.PropertyItems.Length; i++) jpeg.SetPropertyItem(jpegSource.PropertyItems[i]);
+            if (EXIF) for (int i = 0; i < jpegSource.PropertyItems.Length; i++) jpeg.SetPropertyItem(jpegSource.PropertyItems[i]);
 
             FileInfo jpgFile = new FileInfo(filename);
             string jpZip = filename.Remove(filename.Length - jpgFile.Extension.Length) + ".jpg";

@@ -21,6 +21,9 @@ namespace TuFusion.Tests
 
         public static readonly string Root = Path.Combine(Path.GetTempPath(), "tufusion-tests");
 
+        /// <summary>stubs/tufuse in this checkout</summary>
+        public static readonly string Tufuse = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs/tufuse"));
+
         static Helpers()
         {
             // Keep the tests' settings away from the user's own; start from a clean folder

@@ -1,0 +1,95 @@
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Windows.Forms;
+using Xunit;
+using static TuFusion.Tests.Helpers;
+
+namespace TuFusion.Tests
+{
+    public class FusionTests
+    {
+        private static string[] addScene(FormMain form, string folder, string first, string second, string third)
+        {
+            string[] files = { Jpeg(folder, first, 0.4f), Jpeg(folder, second, 1f), Jpeg(folder, third, 1.8f) };
+            Call(form, "addImages", new object[] { files });
+            Pump(() => !Get<System.ComponentModel.BackgroundWorker>(form, "backgroundWorkerTempFiles").IsBusy);
+            Application.DoEvents();
+            return files;
+        }
+
+        private static void assertImage(string path)
+        {
+            Assert.True(File.Exists(path), path);
+            using (Image image = Image.FromFile(path)) Assert.Equal(new Size(64, 48), image.Size);
+        }
+
+        [Fact]
+        public void TufuseItWritesTheJobsOutput()
+        {
+            string folder = NewFolder();
+            using (FormMain form = NewForm("TufuseLocation", Tufuse))
+            {
+                addScene(form, folder, "a.jpg", "b.jpg", "c.jpg");
+                Call(form, "btnTufuse_Click", null, null);
+                assertImage(Path.Combine(folder, "a - c.tif"));
+            }
+        }
+
+        [Fact]
+        public void BatchProcessWritesEveryJobsOutput()
+        {
+            string folder = NewFolder();
+            using (FormMain form = NewForm("TufuseLocation", Tufuse))
+            {
+                addScene(form, folder, "a.jpg", "b.jpg", "c.jpg");
+                Call(form, "btnAddNewJob_Click", null, null);
+                addScene(form, folder, "d.jpg", "e.jpg", "f.jpg");
+                Get<CheckBox>(form, "chkBatchProcess").Checked = true;
+                Call(form, "btnTufuse_Click", null, null);
+                assertImage(Path.Combine(folder, "a - c.tif"));
+                assertImage(Path.Combine(folder, "d - f.tif"));
+            }
+        }
+
+        [Fact]
+        public void ResaveAsJpegLeavesTheJpegAndRemovesTheTif()
+        {
+            string folder = NewFolder();
+            using (FormMain form = NewForm("TufuseLocation", Tufuse))
+            {
+                addScene(form, folder, "a.jpg", "b.jpg", "c.jpg");
+                Get<CheckBox>(form, "chkResaveAsJpeg").Checked = true;
+                Get<NumericUpDown>(form, "numJpegQuality").Value = 80;
+                Call(form, "btnTufuse_Click", null, null);
+                assertImage(Path.Combine(folder, "a - c.jpg"));
+                Assert.False(File.Exists(Path.Combine(folder, "a - c.tif")));
+            }
+        }
+
+        [Fact]
+        public void FastPreviewShowsTheFusedImageUntilItsWindowIsClosed()
+        {
+            string folder = NewFolder();
+            using (FormMain form = NewForm("TufuseLocation", Tufuse))
+            {
+                form.Show();
+                addScene(form, folder, "p.jpg", "q.jpg", "r.jpg");
+                PictureViewer previewer = Get<PictureViewer>(form, "previewer");
+                PictureBox picture = Get<PictureBox>(previewer, "pictureBox");
+                CheckBox fastPreview = Get<CheckBox>(form, "chkFastPreview");
+                fastPreview.Checked = true;
+                Pump(() => picture.Image != null && previewer.Text == "Fast Preview");
+                Assert.Equal(new Size(16, 12), picture.Image.Size);
+
+                previewer.Close();
+                Assert.False(fastPreview.Checked);
+                Assert.False(previewer.Visible);
+
+                Get<TextBox>(form, "txtTuFuseLocation").Text = Path.Combine(folder, "missing");
+                Pump(() => previewer.Text == "Preview Unavailable Since Tufuse.exe Cannot Be Found");
+                form.Close();
+            }
+        }
+    }
+}
