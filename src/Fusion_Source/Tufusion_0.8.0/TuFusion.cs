@@ -95,7 +95,7 @@ namespace TuFusion
 
         private void lbxJobs_DrawItem(object sender, DrawItemEventArgs e)
         {
-            if (jobs == null || jobs.Count < 1 || e.Index < 0) { return; }
+            if (jobs == null || jobs.Count < 1 || e.Index < 0 || e.Index >= jobs.Count) { return; }
 
             int imgWidth = 0; int thumbXOffset = 4;
             Font bFont = new Font(this.Font, FontStyle.Bold);
@@ -122,7 +122,7 @@ namespace TuFusion
 
         private void lbxJobs_MeasureItem(object sender, MeasureItemEventArgs e)
         {
-            if (e.Index < 0 || jobs == null || jobs.Count < 1) { return; }
+            if (e.Index < 0 || jobs == null || jobs.Count < 1 || e.Index >= jobs.Count) { return; }
             if (jobs[e.Index].JobImage == null)
             { e.ItemHeight = 42; }
             else
@@ -148,7 +148,7 @@ namespace TuFusion
         {
             int x = lbxJobs.SelectedIndex;
             if (jobs == null || jobs.Count < 1 || e.Index < 0 || x < 0) { return; }
-            if (jobs[x].InputFilenames.Count < 1) { return; }
+            if (jobs[x].InputFilenames.Count <= e.Index || jobs[x].FileThumbnails.Count <= e.Index) { return; }
 
             int imgWidth = 0;
             Font bFont = new Font(this.Font, FontStyle.Bold);
@@ -170,7 +170,7 @@ namespace TuFusion
         {
             int x = lbxJobs.SelectedIndex;
             if (e.Index < 0 || jobs == null || jobs.Count < 1 || x < 0) { return; }
-            if (jobs[x].FileThumbnails.Count == 0 || jobs[x].FileThumbnails[e.Index] == null)
+            if (jobs[x].FileThumbnails.Count <= e.Index || jobs[x].FileThumbnails[e.Index] == null)
             { e.ItemHeight = 36; }
             else
             { e.ItemHeight = jobs[x].FileThumbnails[e.Index].Height + 8; }
