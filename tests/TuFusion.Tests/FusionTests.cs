@@ -12,9 +12,7 @@ namespace TuFusion.Tests
         private static string[] addScene(FormMain form, string folder, string first, string second, string third)
         {
             string[] files = { Jpeg(folder, first, 0.4f), Jpeg(folder, second, 1f), Jpeg(folder, third, 1.8f) };
-            Call(form, "addImages", new object[] { files });
-            Pump(() => !Get<System.ComponentModel.BackgroundWorker>(form, "backgroundWorkerTempFiles").IsBusy);
-            Application.DoEvents();
+            AddImages(form, files);
             return files;
         }
 

@@ -62,7 +62,7 @@ namespace TuFusion.Tests
         {
             try
             {
-                return target.GetType().GetMethod(name, All).Invoke(target, args);
+                return target.GetType().GetMethods(All).Single(m => m.Name == name && m.GetParameters().Length == args.Length).Invoke(target, args);
             }
             catch (TargetInvocationException e)
             {
@@ -80,6 +80,20 @@ namespace TuFusion.Tests
                 Application.DoEvents();
                 Thread.Sleep(20);
             }
+        }
+
+        /// <summary>Waits until the reduced preview copies of the images are made</summary>
+        public static void WaitForPreviewCopies(FormMain form)
+        {
+            Pump(() => !Get<System.ComponentModel.BackgroundWorker>(form, "backgroundWorkerTempFiles").IsBusy);
+            Application.DoEvents();
+        }
+
+        /// <summary>Adds images as Add Images does with the files chosen in its dialog</summary>
+        public static void AddImages(FormMain form, params string[] files)
+        {
+            Call(form, "addImages", new object[] { files });
+            WaitForPreviewCopies(form);
         }
 
         /// <summary>A JPEG of one scene (a gradient and a square) at the given brightness</summary>

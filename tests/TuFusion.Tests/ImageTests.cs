@@ -8,11 +8,35 @@ namespace TuFusion.Tests
 {
     public class ImageTests
     {
-        private static void addImages(FormMain form, params string[] files)
+        private static void assertJob(Job job, string name, int count)
         {
-            Call(form, "addImages", new object[] { files });
-            Pump(() => !Get<System.ComponentModel.BackgroundWorker>(form, "backgroundWorkerTempFiles").IsBusy);
-            Application.DoEvents();
+            Assert.Equal(name, job.JobName);
+            Assert.Equal(count, job.InputFilenames.Count);
+            Assert.All(job.FileThumbnails, thumbnail => Assert.NotNull(thumbnail));
+            Assert.Equal(count, job.FileThumbnails.Count);
+            Assert.NotNull(job.JobImage);
+        }
+
+        [Fact]
+        public void ImagesAreAddedWithThumbnailsAndOtherFilesAreNot()
+        {
+            string folder = NewFolder();
+            using (FormMain form = NewForm())
+            {
+                AddImages(form, Jpeg(folder, "first.jpg", 1f), Jpeg(folder, "last.jpg", 1f));
+                string text = Path.Combine(folder, "notes.txt");
+                File.WriteAllText(text, "not an image");
+                AddImages(form, text);
+                List<Job> jobs = Get<List<Job>>(form, "jobs");
+                assertJob(jobs[0], "first - last", 2);
+                Assert.Equal(2, Get<ListBox>(form, "lbxImageFiles").Items.Count);
+
+                Call(form, "btnAddNewJob_Click", null, null);
+                DataObject drop = new DataObject(DataFormats.FileDrop, new[] { Jpeg(folder, "z.jpg", 1f), Jpeg(folder, "y.jpg", 1f) });
+                Call(form, "lbxImageFiles_DragDrop", null, new DragEventArgs(drop, 0, 0, 0, DragDropEffects.All, DragDropEffects.All));
+                WaitForPreviewCopies(form);
+                assertJob(jobs[1], "y - z", 2);
+            }
         }
 
         [Fact]
@@ -21,7 +45,7 @@ namespace TuFusion.Tests
             string folder = NewFolder();
             using (FormMain form = NewForm())
             {
-                addImages(form, Jpeg(folder, "a.jpg", 0.5f), Jpeg(folder, "b.jpg", 1f), Jpeg(folder, "c.jpg", 1.5f));
+                AddImages(form, Jpeg(folder, "a.jpg", 0.5f), Jpeg(folder, "b.jpg", 1f), Jpeg(folder, "c.jpg", 1.5f));
                 Assert.Equal(Path.Combine(folder, "a - c.tif"), Get<TextBox>(form, "txtOutput").Text);
             }
         }
@@ -32,7 +56,7 @@ namespace TuFusion.Tests
             string folder = NewFolder();
             using (FormMain form = NewForm("DCRawLocation", "/usr/bin/dcraw"))
             {
-                addImages(form, Dng(folder, "raw.dng"));
+                AddImages(form, Dng(folder, "raw.dng"));
                 Job job = Get<List<Job>>(form, "jobs")[0];
                 Assert.NotNull(job.FileThumbnails[0]);
                 Assert.NotNull(job.JobImage);

@@ -32,7 +32,7 @@ namespace TuFusion.Tests
         private void click(string button)
         {
             Call(form, button + "_Click", null, null);
-            Pump(() => !Get<System.ComponentModel.BackgroundWorker>(form, "backgroundWorkerTempFiles").IsBusy);
+            WaitForPreviewCopies(form);
             form.Refresh();
             Application.DoEvents();
             Assert.Empty(errors);
@@ -64,8 +64,7 @@ namespace TuFusion.Tests
         {
             string folder = NewFolder();
             ListBox list = Get<ListBox>(form, "lbxImageFiles");
-            Call(form, "addImages", new object[] { new[] { Jpeg(folder, "a.jpg", 1f), Jpeg(folder, "b.jpg", 1f), Jpeg(folder, "c.jpg", 1f) } });
-            Pump(() => !Get<System.ComponentModel.BackgroundWorker>(form, "backgroundWorkerTempFiles").IsBusy);
+            AddImages(form, Jpeg(folder, "a.jpg", 1f), Jpeg(folder, "b.jpg", 1f), Jpeg(folder, "c.jpg", 1f));
             Job job = Get<List<Job>>(form, "jobs")[0];
 
             list.SelectedIndex = 1;
