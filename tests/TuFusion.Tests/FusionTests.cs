@@ -9,11 +9,9 @@ namespace TuFusion.Tests
 {
     public class FusionTests
     {
-        private static string[] addScene(FormMain form, string folder, string first, string second, string third)
+        private static void addScene(FormMain form, string folder, string first, string second, string third)
         {
-            string[] files = { Jpeg(folder, first, 0.4f), Jpeg(folder, second, 1f), Jpeg(folder, third, 1.8f) };
-            AddImages(form, files);
-            return files;
+            AddImages(form, Jpeg(folder, first, 0.4f), Jpeg(folder, second, 1f), Jpeg(folder, third, 1.8f));
         }
 
         private static void assertImage(string path)
