@@ -296,6 +296,9 @@ namespace TuFusion
             this.Text = "TuFusion - Adding " + filenames.Length + " Images...";
             this.Refresh();
 
+            // The preview worker reads the job's images: let its last run end before they change
+            while (backgroundWorkerTempFiles.IsBusy) Application.DoEvents();
+
             bool wasNull = true; // If the list of images is empty, we need to update it
             int workingIndex = lbxJobs.SelectedIndex;
             btnClearImages.Enabled = true;

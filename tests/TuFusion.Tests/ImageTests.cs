@@ -1,5 +1,7 @@
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 using static TuFusion.Tests.Helpers;
@@ -62,6 +64,25 @@ namespace TuFusion.Tests
                 Assert.NotNull(job.JobImage);
                 Assert.True(File.Exists(job.InputFilenamesTemp[0]));
                 Assert.False(File.Exists(Path.Combine(folder, "raw.tiff")));
+            }
+        }
+
+        [Fact]
+        public void ImagesAddedWhilePreviewCopiesAreMadeGetTheirsToo()
+        {
+            // A dcraw that takes a second, so the first images' preview copies are still being made
+            string folder = NewFolder();
+            string dcraw = Path.Combine(folder, "dcraw");
+            File.WriteAllText(dcraw, "#!/bin/sh\nsleep 1\nexec /usr/bin/dcraw \"$@\"\n");
+            Process.Start("chmod", "+x " + dcraw).WaitForExit();
+            using (FormMain form = NewForm("DCRawLocation", dcraw))
+            {
+                Call(form, "addImages", new object[] { new[] { Dng(folder, "a.dng"), Jpeg(folder, "b.jpg", 1f) } });
+                Thread.Sleep(500);
+                AddImages(form, Jpeg(folder, "c.jpg", 1.5f));
+                Job job = Get<List<Job>>(form, "jobs")[0];
+                Assert.True(job.DoPreview);
+                Assert.Equal(3, job.InputFilenamesTemp.Count);
             }
         }
     }
