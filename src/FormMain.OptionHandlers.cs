@@ -14,8 +14,8 @@ namespace TuFusion
             {
                 numExposure2.Value = (decimal)(Math.Round(trackExposure2.Value / 100.0, 3));
                 normalize2(false, !chkContrast2.Checked, !chkSaturate2.Checked);
-                decimal temp = 1.0M - numExposure2.Value - numContrast2.Value - numSaturate2.Value;
-                numExposure2.Value += temp;
+                decimal remainder = 1.0M - numExposure2.Value - numContrast2.Value - numSaturate2.Value;
+                numExposure2.Value += remainder;
                 jobs[lbxJobs.SelectedIndex].Exposure2 = numExposure2.Value;
                 GenerateScript();
             }
@@ -27,8 +27,8 @@ namespace TuFusion
             if (numExposure2.Focused && lbxJobs.SelectedIndex > -1)
             {
                 normalize2(false, !chkContrast2.Checked, !chkSaturate2.Checked);
-                decimal temp = 1.0M - numExposure2.Value - numContrast2.Value - numSaturate2.Value;
-                numExposure2.Value += temp;
+                decimal remainder = 1.0M - numExposure2.Value - numContrast2.Value - numSaturate2.Value;
+                numExposure2.Value += remainder;
                 jobs[lbxJobs.SelectedIndex].Exposure2 = numExposure2.Value;
                 GenerateScript();
             }
@@ -50,8 +50,8 @@ namespace TuFusion
             {
                 numContrast2.Value = (decimal)(Math.Round(trackContrast2.Value / 100.0, 3));
                 normalize2(!chkExposure2.Checked, false, !chkSaturate2.Checked);
-                decimal temp = 1.0M - numExposure2.Value - numContrast2.Value - numSaturate2.Value;
-                numContrast2.Value += temp;
+                decimal remainder = 1.0M - numExposure2.Value - numContrast2.Value - numSaturate2.Value;
+                numContrast2.Value += remainder;
                 jobs[lbxJobs.SelectedIndex].Contrast2 = numContrast2.Value;
                 GenerateScript();
             }
@@ -62,8 +62,8 @@ namespace TuFusion
             if (numContrast2.Focused && lbxJobs.SelectedIndex > -1)
             {
                 normalize2(!chkExposure2.Checked, false, !chkSaturate2.Checked);
-                decimal temp = 1.0M - numExposure2.Value - numContrast2.Value - numSaturate2.Value;
-                numContrast2.Value += temp;
+                decimal remainder = 1.0M - numExposure2.Value - numContrast2.Value - numSaturate2.Value;
+                numContrast2.Value += remainder;
                 jobs[lbxJobs.SelectedIndex].Contrast2 = numContrast2.Value;
                 GenerateScript();
             }
@@ -84,8 +84,8 @@ namespace TuFusion
             {
                 numSaturate2.Value = (decimal)(Math.Round(trackSaturate2.Value / 100.0, 3));
                 normalize2(!chkExposure2.Checked, !chkContrast2.Checked, false);
-                decimal temp = 1.0M - numExposure2.Value - numContrast2.Value - numSaturate2.Value;
-                numSaturate2.Value += temp;
+                decimal remainder = 1.0M - numExposure2.Value - numContrast2.Value - numSaturate2.Value;
+                numSaturate2.Value += remainder;
                 jobs[lbxJobs.SelectedIndex].Saturation2 = numSaturate2.Value;
                 GenerateScript();
             }
@@ -96,8 +96,8 @@ namespace TuFusion
             if (numSaturate2.Focused && lbxJobs.SelectedIndex > -1)
             {
                 normalize2(!chkExposure2.Checked, !chkContrast2.Checked, false);
-                decimal temp = 1.0M - numExposure2.Value - numContrast2.Value - numSaturate2.Value;
-                numSaturate2.Value += temp;
+                decimal remainder = 1.0M - numExposure2.Value - numContrast2.Value - numSaturate2.Value;
+                numSaturate2.Value += remainder;
                 jobs[lbxJobs.SelectedIndex].Saturation2 = numSaturate2.Value;
                 GenerateScript();
             }

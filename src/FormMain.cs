@@ -642,16 +642,16 @@ namespace TuFusion
             if (EXIF) for (int i = 0; i < jpegSource.PropertyItems.Length; i++) jpeg.SetPropertyItem(jpegSource.PropertyItems[i]);
 
             FileInfo jpgFile = new FileInfo(filename);
-            string jpZip = filename.Remove(filename.Length - jpgFile.Extension.Length) + ".jpg";
+            string jpgFilename = filename.Remove(filename.Length - jpgFile.Extension.Length) + ".jpg";
 
             ImageCodecInfo ici = getEncoderInfo("image/jpeg");
             EncoderParameter ep = new EncoderParameter(System.Drawing.Imaging.Encoder.Quality, (long)quality);
             EncoderParameters eps = new EncoderParameters(1);
             eps.Param[0] = ep;
 
-            jpeg.Save(jpZip, ici, eps);
+            jpeg.Save(jpgFilename, ici, eps);
 
-            jpgFile = new FileInfo(jpZip);
+            jpgFile = new FileInfo(jpgFilename);
             jpeg.Dispose();
 
             if (jpgFile.Exists) File.Delete(filename); // remove the original tif file

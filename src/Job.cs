@@ -155,8 +155,8 @@ namespace TuFusion
 
         private Image generateThumbnail(string filename, float maxDimension)
         {
-            FileStream tafstream = new FileStream(filename, FileMode.Open);
-            Image tempIm = Image.FromStream(tafstream);
+            FileStream stream = new FileStream(filename, FileMode.Open);
+            Image tempIm = Image.FromStream(stream);
             float origWidth = tempIm.Width, origHeight = tempIm.Height;
             float width, height;
             if (origWidth > origHeight)
@@ -171,7 +171,7 @@ namespace TuFusion
             }
 
             Image thumb = (Image)tempIm.GetThumbnailImage((int)width, (int)height, new Image.GetThumbnailImageAbort(ThumbnailCallback), IntPtr.Zero).Clone();
-            tafstream.Close();
+            stream.Close();
             return thumb;
         }
 
