@@ -343,7 +343,7 @@ namespace TuFusion
             e.DrawBackground();
             if (e.Index == cbxPresets.Items.Count - 1 || e.Index == cbxPresets.Items.Count - 2)
             {
-                Font f = new Font(cbxPresets.Font.FontFamily, (float)8.25, FontStyle.Italic);
+                Font f = new Font(cbxPresets.Font.FontFamily, 8.25F, FontStyle.Italic);
                 e.Graphics.DrawString(
                     cbxPresets.Items[e.Index].ToString(), 
                     f, 

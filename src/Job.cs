@@ -161,12 +161,12 @@ namespace TuFusion
             float width, height;
             if (origWidth > origHeight)
             {
-                height = (((float)origHeight) / ((float)origWidth)) * maxDimension;
+                height = (origHeight / origWidth) * maxDimension;
                 width = maxDimension;
             }
             else
             {
-                width = (((float)origWidth) / ((float)origHeight)) * maxDimension;
+                width = (origWidth / origHeight) * maxDimension;
                 height = maxDimension;
             }
 
