@@ -279,7 +279,7 @@ namespace TuFusion
             if (j == null) { return; }
             try
             {
-                j.InputFilenamesTemp.Clear();
+                List<string> inputFilenamesTemp = new List<string>();
                 foreach (string s in j.InputFilenames)
                 {
                     FileInfo f = new FileInfo(s);
@@ -293,8 +293,9 @@ namespace TuFusion
                     {
                         resampleRaw(s, tmp, previewFactor);
                     }
-                    j.InputFilenamesTemp.Add(tmp);
+                    inputFilenamesTemp.Add(tmp);
                 }
+                j.InputFilenamesTemp = inputFilenamesTemp;
                 j.OutputFilenameTemp = tempFolder + j.JobName + ".tif";
                 e.Result = j;
             }
