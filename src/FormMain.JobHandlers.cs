@@ -118,6 +118,7 @@ namespace TuFusion
                 e.Graphics.DrawString("Unsaved", this.Font, ssBrush, e.Bounds.X + imgWidth + thumbXOffset + 4, e.Bounds.Y + 27);
             }
             if (img != null) { e.Graphics.DrawImage(img, e.Bounds.X + 4, e.Bounds.Y + 16, img.Width, img.Height); }
+            bFont.Dispose();
         }
 
         private void lbxJobs_MeasureItem(object sender, MeasureItemEventArgs e)
@@ -164,6 +165,7 @@ namespace TuFusion
             if(img != null)
             { e.Graphics.DrawImage(img, e.Bounds.X + 4, e.Bounds.Y + 4, img.Width, img.Height); }
             e.Graphics.DrawString(jobs[x].InputFilenames[e.Index], this.Font, fBrush, e.Bounds.X + imgWidth + 6, e.Bounds.Y + e.Bounds.Height / 2f - 8);
+            bFont.Dispose();
         }
 
         private void lbxImageFiles_MeasureItem(object sender, MeasureItemEventArgs e)

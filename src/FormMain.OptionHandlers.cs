@@ -349,6 +349,7 @@ namespace TuFusion
                     f, 
                     Brushes.Black,
                     new RectangleF(e.Bounds.X, e.Bounds.Y, e.Bounds.Width, e.Bounds.Height));
+                f.Dispose();
             }
             else
             {

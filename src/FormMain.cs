@@ -374,26 +374,26 @@ namespace TuFusion
         private void resampleImage(string inputFile, string outputFile, int scaleFactor)
         {
             // route all LDR images here
-            Image source = Image.FromFile(inputFile);
+            using (Image source = Image.FromFile(inputFile))
+            {
+                int inWidth = source.Width;
+                int inHeight = source.Height;
+                int outWidth = inWidth / scaleFactor;
+                int outHeight = inHeight / scaleFactor;
 
-            int inWidth = source.Width;
-            int inHeight = source.Height;
-            int outWidth = inWidth / scaleFactor;
-            int outHeight = inHeight / scaleFactor;
+                using (Bitmap target = new Bitmap(outWidth, outHeight, PixelFormat.Format24bppRgb))
+                {
+                    // Create a graphics object and draw source image on it
+                    using (Graphics gr1 = Graphics.FromImage(target))
+                    {
+                        gr1.InterpolationMode = InterpolationMode.NearestNeighbor; // Because highest quality is System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic
+                        gr1.DrawImage(source, new Rectangle(0, 0, outWidth, outHeight), new Rectangle(0, 0, inWidth, inHeight), GraphicsUnit.Pixel);
 
-            Bitmap target = new Bitmap(outWidth, outHeight, PixelFormat.Format24bppRgb);
-
-            // Create a graphics object and draw source image on it
-            Graphics gr1 = Graphics.FromImage(target);
-            gr1.InterpolationMode = InterpolationMode.NearestNeighbor; // Because highest quality is System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic
-            gr1.DrawImage(source, new Rectangle(0, 0, outWidth, outHeight), new Rectangle(0, 0, inWidth, inHeight), GraphicsUnit.Pixel);
-
-            // Save the downsampled image to a location again!
-            target.Save(outputFile, ImageFormat.Jpeg);
-
-            gr1.Dispose();
-            source.Dispose();
-            target.Dispose();
+                        // Save the downsampled image to a location again!
+                        target.Save(outputFile, ImageFormat.Jpeg);
+                    }
+                }
+            }
         }
 
         private void resampleRaw(string inputFile, string outputFile, int scaleFactor)
@@ -640,6 +640,7 @@ namespace TuFusion
             Image jpegSource = Image.FromFile(jobs[lbxJobs.SelectedIndex].InputFilenames[0]);
 
             if (EXIF) for (int i = 0; i < jpegSource.PropertyItems.Length; i++) jpeg.SetPropertyItem(jpegSource.PropertyItems[i]);
+            jpegSource.Dispose();
 
             FileInfo jpgFile = new FileInfo(filename);
             string jpgFilename = filename.Remove(filename.Length - jpgFile.Extension.Length) + ".jpg";

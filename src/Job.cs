@@ -155,24 +155,27 @@ namespace TuFusion
 
         private Image generateThumbnail(string filename, float maxDimension)
         {
-            FileStream stream = new FileStream(filename, FileMode.Open);
-            Image tempIm = Image.FromStream(stream);
-            float origWidth = tempIm.Width, origHeight = tempIm.Height;
-            float width, height;
-            if (origWidth > origHeight)
+            using (FileStream stream = new FileStream(filename, FileMode.Open))
+            using (Image tempIm = Image.FromStream(stream))
             {
-                height = (origHeight / origWidth) * maxDimension;
-                width = maxDimension;
-            }
-            else
-            {
-                width = (origWidth / origHeight) * maxDimension;
-                height = maxDimension;
-            }
+                float origWidth = tempIm.Width, origHeight = tempIm.Height;
+                float width, height;
+                if (origWidth > origHeight)
+                {
+                    height = (origHeight / origWidth) * maxDimension;
+                    width = maxDimension;
+                }
+                else
+                {
+                    width = (origWidth / origHeight) * maxDimension;
+                    height = maxDimension;
+                }
 
-            Image thumb = (Image)tempIm.GetThumbnailImage((int)width, (int)height, new Image.GetThumbnailImageAbort(ThumbnailCallback), IntPtr.Zero).Clone();
-            stream.Close();
-            return thumb;
+                Image thumbnail = tempIm.GetThumbnailImage((int)width, (int)height, new Image.GetThumbnailImageAbort(ThumbnailCallback), IntPtr.Zero);
+                Image thumb = (Image)thumbnail.Clone();
+                thumbnail.Dispose();
+                return thumb;
+            }
         }
 
         public bool ThumbnailCallback()

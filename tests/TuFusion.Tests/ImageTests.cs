@@ -42,6 +42,23 @@ namespace TuFusion.Tests
         }
 
         [Fact]
+        public void DamagedImageGetsNoThumbnailAndItsFileIsLetGo()
+        {
+            string folder = NewFolder();
+            string damaged = Path.Combine(folder, "damaged.jpg");
+            File.WriteAllText(damaged, "not a JPEG");
+            using (FormMain form = NewForm())
+            {
+                AddImages(form, damaged);
+                Assert.Null(Get<List<Job>>(form, "jobs")[0].FileThumbnails[0]);
+                ProcessStartInfo openFiles = new ProcessStartInfo("ls", "-l /proc/" + Process.GetCurrentProcess().Id + "/fd");
+                openFiles.UseShellExecute = false;
+                openFiles.RedirectStandardOutput = true;
+                using (Process ls = Process.Start(openFiles)) Assert.DoesNotContain(damaged, ls.StandardOutput.ReadToEnd());
+            }
+        }
+
+        [Fact]
         public void AutomaticOutputNameLandsInTheImagesFolder()
         {
             string folder = NewFolder();
