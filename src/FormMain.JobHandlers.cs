@@ -352,14 +352,18 @@ namespace TuFusion
                 do { } while (!processPreview.HasExited);
             }
             catch
-            { }
+            { e.Cancel = true; }
         }
 
         private void backgroundWorkerPreview_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             doPreview = true;
 
-            if (chkFastPreview.Checked && lbxJobs.SelectedIndex > -1)
+            if (e.Cancelled)
+            {
+                previewer.Text = "Preview Could Not Be Updated";
+            }
+            else if (chkFastPreview.Checked && lbxJobs.SelectedIndex > -1)
             {
                 previewer.Text = "Fast Preview";
                 updatePreviewer(jobs[lbxJobs.SelectedIndex]);

@@ -82,6 +82,11 @@ namespace TuFusion.Tests
                 Assert.False(fastPreview.Checked);
                 Assert.False(previewer.Visible);
 
+                // A TuFuse Location that is no program: the preview is not shown as updated
+                Get<TextBox>(form, "txtTuFuseLocation").Text = Path.Combine(folder, "p.jpg");
+                Get<NumericUpDown>(form, "numCenter").Value = 0.6m;
+                Pump(() => previewer.Text == "Preview Could Not Be Updated", 10);
+
                 Get<TextBox>(form, "txtTuFuseLocation").Text = Path.Combine(folder, "missing");
                 Pump(() => previewer.Text == "Preview Unavailable Since Tufuse.exe Cannot Be Found");
                 form.Close();
