@@ -405,7 +405,6 @@ namespace TuFusion
         private void btnTufuse_Click(object sender, EventArgs e)
         {
             int[] jobsToProcess;
-            FileInfo f = new FileInfo(txtOutput.Text);
 
             if (chkBatchProcess.Checked)
             { 
@@ -445,6 +444,7 @@ namespace TuFusion
                         {
                             processViewer.StartInfo.FileName = txtViewerLocation.Text;
                             string viewPath = txtOutput.Text;
+                            FileInfo f = new FileInfo(viewPath);
                             if (chkResaveAsJpeg.Checked) { viewPath = viewPath.Remove(txtOutput.Text.Length - f.Extension.Length) + ".jpg"; }
                             processViewer.StartInfo.Arguments = "\"" + viewPath.Replace("\"", "") + "\"";
                             processViewer.Start();

@@ -49,6 +49,29 @@ namespace TuFusion.Tests
         }
 
         [Fact]
+        public void BatchProcessViewsEveryJobsOwnOutput()
+        {
+            // The first job is resaved as JPEG, the selected one ends in .tiff; the viewer writes down what it is given
+            string folder = NewFolder();
+            string viewer = Path.Combine(folder, "viewer");
+            File.WriteAllText(viewer, "#!/bin/sh\necho \"$1\" >> \"$0.log\"\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + viewer).WaitForExit();
+            using (FormMain form = NewForm("TufuseLocation", Tufuse, "ImageViewerLocation", viewer))
+            {
+                addScene(form, folder, "a.jpg", "b.jpg", "c.jpg");
+                Get<CheckBox>(form, "chkResaveAsJpeg").Checked = true;
+                Call(form, "btnAddNewJob_Click", null, null);
+                addScene(form, folder, "d.jpg", "e.jpg", "f.jpg");
+                Get<TextBox>(form, "txtOutput").Text = Path.Combine(folder, "d - f.tiff");
+                Get<CheckBox>(form, "chkBatchProcess").Checked = true;
+                Get<CheckBox>(form, "chkViewOutput").Checked = true;
+                Call(form, "btnTufuse_Click", null, null);
+                Pump(() => File.Exists(viewer + ".log") && File.ReadAllLines(viewer + ".log").Length == 2, 10);
+                Assert.Equal(new[] { Path.Combine(folder, "a - c.jpg"), Path.Combine(folder, "d - f.tiff") }, File.ReadAllLines(viewer + ".log"));
+            }
+        }
+
+        [Fact]
         public void ResaveAsJpegLeavesTheJpegAndRemovesTheTif()
         {
             string folder = NewFolder();
